@@ -24,8 +24,7 @@ namespace GALREVAN.PortalModules.UiHtmlContent.Components
 
             var viewPath = GetViewPath(viewModel, "Html", "HtmlContentDefault.cshtml");
             
-            // The cast yields null rather than throwing when the setting is another type, so the
-            // branding assignments below dereference null in that case.
+            // Null when there is no setting or it is another type; the branding then stays empty.
             var portalSetting = (object)await GetPortalSetting(GetApplicationId()) as WebPortalSetting;
 
             // Mapping copies the shared module fields first; the HTML-specific fields are filled
@@ -35,9 +34,9 @@ namespace GALREVAN.PortalModules.UiHtmlContent.Components
             // Content stays null when the module has no configuration, and the view must handle
             // that.
             model.Content = viewModel.ModuleConfig?.GetMetaFieldValue("Content");
-            model.HomePageUrl = portalSetting.HomePageUrl;
-            model.LogoNewsUrl = portalSetting.LogoNewsUrl;
-            model.LogoNewsNoBackgroundUrl = portalSetting.LogoNewsNoBackgroundUrl;
+            model.HomePageUrl = portalSetting?.HomePageUrl;
+            model.LogoNewsUrl = portalSetting?.LogoNewsUrl;
+            model.LogoNewsNoBackgroundUrl = portalSetting?.LogoNewsNoBackgroundUrl;
             model.PortalSetting = portalSetting;
             return View(viewPath, model);
         }
